@@ -1,0 +1,53 @@
+using UnityEngine;
+
+public class Script_Gato : MonoBehaviour {
+
+	private bool varSoloSueneUnaVez;
+	private GameObject varAnimacion;
+	private GameObject varBocaAbierta;
+	private AudioSource varSonido;
+	private Script_detectar_toque varScriptButton1;
+	private bool valorBoton1;
+
+	// Use this for initialization
+	void Start () {
+		varSoloSueneUnaVez = true;
+		varAnimacion = GameObject.Find("Gato_Animacion");
+		varBocaAbierta = GameObject.Find("Gato_Boca_Abierta");
+		varBocaAbierta.active = false;
+		varSonido = GetComponent<AudioSource> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		//Detectar Escape
+		if(Input.GetKeyDown(KeyCode.Escape)) 
+			Application.Quit();
+
+		varScriptButton1 = GetComponent<Script_detectar_toque> ();
+		valorBoton1 = varScriptButton1.EstoyPulsando;
+
+
+		if (valorBoton1 == true) {
+			if (varSoloSueneUnaVez == true)
+			{
+				varSonido.Play();
+				varSoloSueneUnaVez = false;
+			}
+
+			varBocaAbierta.active = true;
+			varAnimacion.active = false;
+
+
+		} else if (valorBoton1 == false) {
+
+			varBocaAbierta.active = false;
+			varAnimacion.active = true;
+			varSoloSueneUnaVez = true;
+		}
+
+
+	}
+	
+}
