@@ -30,7 +30,7 @@ public static class Juego {
 			}
 
 			bool[] antes = GameObject.all.Select(g => g.active).ToArray();
-			if (click && Physics.Raycast(new Ray { origin = raton }, out RaycastHit hit, new LayerMask()))
+			if (click && Physics.Raycast(GameObject.Find("Main Camera").GetComponent<Camera>().ScreenPointToRay(raton), out RaycastHit hit, Mathf.Infinity))
 				hit.transform.gameObject.SendMessage("OnMouseDown", null, SendMessageOptions.DontRequireReceiver);
 			foreach (GameObject g in GameObject.all)
 				if (g.active)
@@ -63,7 +63,7 @@ public static class Juego {
 	static void Escena() {
 		GameObject camara = new GameObject("Main Camera");
 		camara.AddComponent<Camera>();
-		camara.AddComponent<Touchinput>();
+		camara.AddComponent<Touchinput>().touchInputMask = 1; // la capa Default, como en el inspector
 
 		GameObject elefante = Animal("Elefante_Toque", "Elefante", 0);
 		elefante.AddComponent<controlador_pulsado>();

@@ -27,7 +27,7 @@ public class Touchinput : MonoBehaviour {
 			foreach(Touch touch in Input.touches){
 				Ray ray = GetComponent<Camera>().ScreenPointToRay(touch.position);
 				
-				if(Physics.Raycast(ray,out hit,touchInputMask)){
+				if(Physics.Raycast(ray,out hit,Mathf.Infinity,touchInputMask)){
 					GameObject recipient = hit.transform.gameObject;
 					touchList.Add(recipient);
 					if(touch.phase == TouchPhase.Began){

@@ -24,7 +24,16 @@ namespace UnityEngine {
 		public Vector3 point;
 	}
 
-	public struct LayerMask { }
+	// Una máscara de capas: el bit N deja pasar la capa N
+	public struct LayerMask {
+		public int value;
+		public static implicit operator int(LayerMask mask) => mask.value;
+		public static implicit operator LayerMask(int value) => new LayerMask { value = value };
+	}
+
+	public static class Mathf {
+		public const float Infinity = float.PositiveInfinity;
+	}
 
 	public enum KeyCode { Escape }
 
@@ -56,6 +65,7 @@ namespace UnityEngine {
 		public readonly string name;
 		public readonly Transform transform;
 		public bool active = true;
+		public int layer;
 		readonly List<Component> components = new List<Component>();
 
 		public GameObject(string name) {
@@ -101,15 +111,15 @@ namespace UnityEngine {
 		public Vector3 center, size;
 	}
 
-	// Vista plana: el punto de la pantalla es el punto x,y del mundo
+	// Vista plana desde z=-10, mirando hacia z positiva: el punto de la pantalla es el punto x,y del mundo
 	public class Camera : Component {
-		public Ray ScreenPointToRay(Vector3 position) => new Ray { origin = position };
+		public Ray ScreenPointToRay(Vector3 position) => new Ray { origin = new Vector3(position.x, position.y, -10) };
 	}
 
 	public static class Physics {
-		public static bool Raycast(Ray ray, out RaycastHit hit, LayerMask layerMask) {
-			BoxCollider box = GameObject.all.Where(g => g.active).Select(g => g.GetComponent<BoxCollider>())
-				.Where(b => b != null && Math.Abs(ray.origin.x - b.center.x) <= b.size.x / 2 && Math.Abs(ray.origin.y - b.center.y) <= b.size.y / 2)
+		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask = -1) {
+			BoxCollider box = GameObject.all.Where(g => g.active && (layerMask & 1 << g.layer) != 0).Select(g => g.GetComponent<BoxCollider>())
+				.Where(b => b != null && b.center.z - b.size.z / 2 - ray.origin.z <= maxDistance && Math.Abs(ray.origin.x - b.center.x) <= b.size.x / 2 && Math.Abs(ray.origin.y - b.center.y) <= b.size.y / 2)
 				.OrderBy(b => b.center.z - b.size.z / 2).FirstOrDefault();
 			hit = new RaycastHit { transform = box?.gameObject.transform, point = box == null ? default : new Vector3(ray.origin.x, ray.origin.y, box.center.z - box.size.z / 2) };
 			return box != null;
