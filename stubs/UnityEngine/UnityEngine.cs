@@ -118,10 +118,11 @@ namespace UnityEngine {
 
 	public static class Physics {
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask = -1) {
+			static float Frente(BoxCollider b) => b.center.z - b.size.z / 2;
 			BoxCollider box = GameObject.all.Where(g => g.active && (layerMask & 1 << g.layer) != 0).Select(g => g.GetComponent<BoxCollider>())
-				.Where(b => b != null && b.center.z - b.size.z / 2 - ray.origin.z <= maxDistance && Math.Abs(ray.origin.x - b.center.x) <= b.size.x / 2 && Math.Abs(ray.origin.y - b.center.y) <= b.size.y / 2)
-				.OrderBy(b => b.center.z - b.size.z / 2).FirstOrDefault();
-			hit = new RaycastHit { transform = box?.gameObject.transform, point = box == null ? default : new Vector3(ray.origin.x, ray.origin.y, box.center.z - box.size.z / 2) };
+				.Where(b => b != null && Frente(b) - ray.origin.z <= maxDistance && Math.Abs(ray.origin.x - b.center.x) <= b.size.x / 2 && Math.Abs(ray.origin.y - b.center.y) <= b.size.y / 2)
+				.OrderBy(Frente).FirstOrDefault();
+			hit = new RaycastHit { transform = box?.gameObject.transform, point = box == null ? default : new Vector3(ray.origin.x, ray.origin.y, Frente(box)) };
 			return box != null;
 		}
 	}
